@@ -1,0 +1,11 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace nfapinet
+{
+    /// <summary>
+    /// Only the UDP socket id is passed.
+    /// </summary>
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    internal delegate void cbd_udpCanSend(UInt64 id);
+}
