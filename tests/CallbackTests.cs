@@ -77,7 +77,10 @@ namespace tests
                 Marshal.Copy(buf, copy, 0, len);
                 packet = (copy, options.ip_family, options.ipHeaderSize, options.flags);
             };
-            IntPtr info = Native(23, 0, 23, 0, 0, 0, 0xFE, 0x80);
+            byte[] infoBytes = new byte[30];
+            infoBytes[0] = infoBytes[2] = 23;
+            infoBytes[6] = 0xFE;
+            IntPtr info = Native(infoBytes);
             IntPtr buffer = Native(0x45, 0, 0, 20);
             IntPtr options = Native(2, 0, 20, 0, 0, 0, 1, 0, 0, 0);
 
