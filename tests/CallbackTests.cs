@@ -12,13 +12,6 @@ namespace tests
     /// </summary>
     public unsafe class CallbackTests
     {
-        static IntPtr Native(params byte[] bytes)
-        {
-            IntPtr p = Marshal.AllocHGlobal(bytes.Length);
-            Marshal.Copy(bytes, 0, p, bytes.Length);
-            return p;
-        }
-
         /// <summary>
         /// filteringFlag 0, ip_family 2, then local and remote sockaddr_in (28 bytes each); the
         /// remote IP's first byte sits at 38.
@@ -29,7 +22,7 @@ namespace tests
             bytes[4] = 2;
             bytes[34] = 2;
             bytes[38] = 10;
-            return Native(bytes);
+            return NativeBytes.Alloc(bytes);
         }
 
         [Fact]
@@ -80,9 +73,9 @@ namespace tests
             byte[] infoBytes = new byte[30];
             infoBytes[0] = infoBytes[2] = 23;
             infoBytes[6] = 0xFE;
-            IntPtr info = Native(infoBytes);
-            IntPtr buffer = Native(0x45, 0, 0, 20);
-            IntPtr options = Native(2, 0, 20, 0, 0, 0, 1, 0, 0, 0);
+            IntPtr info = NativeBytes.Alloc(infoBytes);
+            IntPtr buffer = NativeBytes.Alloc(0x45, 0, 0, 20);
+            IntPtr options = NativeBytes.Alloc(2, 0, 20, 0, 0, 0, 1, 0, 0, 0);
 
             ((delegate* unmanaged[Cdecl]<ulong, IntPtr, void>)Marshal.GetFunctionPointerForDelegate(onCreated))(9, info);
             ((delegate* unmanaged[Cdecl]<IntPtr, int, IntPtr, void>)Marshal.GetFunctionPointerForDelegate(onPacket))(buffer, 4, options);
@@ -113,8 +106,8 @@ namespace tests
                 Marshal.Copy(buf, udpData, 0, len);
                 udpOptions = Marshal.PtrToStructure<NF_UDP_OPTIONS>(options);
             };
-            IntPtr buffer = Native(1, 2, 3, 4, 5);
-            IntPtr options = Native(6, 0, 0, 0, 1, 0, 0, 0, 0x7F);
+            IntPtr buffer = NativeBytes.Alloc(1, 2, 3, 4, 5);
+            IntPtr options = NativeBytes.Alloc(6, 0, 0, 0, 1, 0, 0, 0, 0x7F);
 
             ((delegate* unmanaged[Cdecl]<ulong, IntPtr, int, void>)Marshal.GetFunctionPointerForDelegate(onTcp))(1, buffer, 5);
             ((delegate* unmanaged[Cdecl]<ulong, IntPtr, IntPtr, int, IntPtr, void>)Marshal.GetFunctionPointerForDelegate(onUdp))(2, IntPtr.Zero, buffer, 3, options);

@@ -21,8 +21,7 @@ namespace tests
 
         static T FromNative<T>(byte[] bytes)
         {
-            IntPtr p = Marshal.AllocHGlobal(bytes.Length);
-            Marshal.Copy(bytes, 0, p, bytes.Length);
+            IntPtr p = NativeBytes.Alloc(bytes);
             T value = Marshal.PtrToStructure<T>(p);
             Marshal.FreeHGlobal(p);
             return value;
@@ -132,8 +131,7 @@ namespace tests
         public void UdpOptionsLongerThanOneByteAreReadThroughThePointer()
         {
             byte[] bytes = { 5, 0, 0, 0, 3, 0, 0, 0, 0xA1, 0xB2, 0xC3 };
-            IntPtr p = Marshal.AllocHGlobal(bytes.Length);
-            Marshal.Copy(bytes, 0, p, bytes.Length);
+            IntPtr p = NativeBytes.Alloc(bytes);
 
             NF_UDP_OPTIONS options = Marshal.PtrToStructure<NF_UDP_OPTIONS>(p);
             int offset = Marshal.OffsetOf<NF_UDP_OPTIONS>(nameof(NF_UDP_OPTIONS.options)).ToInt32();
