@@ -16,7 +16,7 @@ namespace example
         {
             ushort dstPort = ushort.Parse(args[0]);
             IPAddress proxy = IPAddress.Parse(args[1]);
-            byte[] proxyIp = new byte[16];
+            byte[] proxyIp = new byte[(int)NF_CONSTS.NF_MAX_IP_ADDRESS_LENGTH];
             proxy.GetAddressBytes().CopyTo(proxyIp, 0);
 
             NF_SRV_RULE rule = new NF_SRV_RULE();

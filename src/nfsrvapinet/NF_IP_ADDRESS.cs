@@ -8,7 +8,7 @@ namespace nfsrvapinet
         /// <summary>
         /// Assign exactly 16 bytes, since marshalling copies a fixed 16 byte buffer.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)NF_CONSTS.NF_MAX_IP_ADDRESS_LENGTH)]
         public byte[] ip;
     }
 }
